@@ -39,12 +39,11 @@ namespace Pro_FastFind.Tests
 		frmOptions form;
 
 		// Write the settings file and open the form as the program does; Show runs its Load handler
-		frmOptions Open()
+		void Open()
 		{
 			File.WriteAllText(strConfigPath, strConfig);
 			form = new frmOptions();
 			form.Show();
-			return form;
 		}
 
 		public void Dispose()
