@@ -156,6 +156,15 @@ namespace Pro_FastFind
 		private void cmdApply_Click(object sender, System.EventArgs e)
 		{
 			
+			// Top, Left, Height and font size must be whole numbers. This runs before anything is
+			// changed, so the form stays open and the user can correct the value and apply again.
+			int intNumber;
+			if (!Int32.TryParse(txtTop.Text, out intNumber) || !Int32.TryParse(txtLeft.Text, out intNumber) || !Int32.TryParse(txtHeight.Text, out intNumber) || !Int32.TryParse(txtFontSize.Text, out intNumber))
+			{
+				MessageBox.Show("Top, Left, Height and Font size must be whole numbers.", this.Text);
+				return;
+			}
+
 			// Has the directory list changed?
 			if (blFSChanged)
 			{
@@ -203,8 +212,7 @@ namespace Pro_FastFind
 			// The spacer and recursion checks above read the old stored values, so they must run
 			// before these lines overwrite them.
 			xFSConfig.SelectSingleNode("/pffc/config/setting[@type='rootDirSpacers']/text()").Value = (chkSpacers.Checked?"1":"0");
-			// Negative Top and Left are stored as 0. Text that is empty or not a number throws
-			// FormatException here, before Save, so the file on disk stays unchanged.
+			// Negative Top and Left are stored as 0.
 			xFSConfig.SelectSingleNode("/pffc/config/setting[@type='startLocationLeft']/text()").Value = (Convert.ToInt32(txtLeft.Text)<0?"0":txtLeft.Text);
 			xFSConfig.SelectSingleNode("/pffc/config/setting[@type='startLocationTop']/text()").Value = (Convert.ToInt32(txtTop.Text)<0?"0":txtTop.Text);
 			xFSConfig.SelectSingleNode("/pffc/config/setting[@type='numberOfColumns']/text()").Value = cboNumColumns.Text;

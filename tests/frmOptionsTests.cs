@@ -333,15 +333,23 @@ namespace Pro_FastFind.Tests
 		}
 
 		[Fact]
-		public void Apply_HeightThatIsNotANumberLeavesTheFileUnchanged()
+		public void Apply_HeightThatIsNotANumberIsShownAndCanBeCorrected()
 		{
 			Open();
-			Find<TextBox>("txtAddRoot").Text = "/data/three";
-			Click("cmdAddRoot");
 			Find<TextBox>("txtHeight").Text = "tall";
 
-			Assert.Throws<FormatException>(() => Click("cmdApply"));
+			// A message is shown, the form stays open and the file is unchanged
+			bool blShown = false;
+			Answer("OK", frmMessage => blShown = true);
+			Click("cmdApply");
+			Assert.True(blShown);
+			Assert.Equal(DialogResult.None, form.DialogResult);
 			Assert.Equal(strConfig, File.ReadAllText(strConfigPath));
+
+			// The corrected value is saved
+			Find<TextBox>("txtHeight").Text = "300";
+			Click("cmdApply");
+			Assert.Equal("300", Setting(Saved(), "appHeight"));
 		}
 
 		[Fact]
