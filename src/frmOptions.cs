@@ -336,15 +336,17 @@ namespace Pro_FastFind
 			// Nothing to draw for an empty list
 			if (e.Index < 0 || e.Index >= lstRootDirectories.Items.Count)
 				return;
+			// The font is disposed once the row is drawn, and the brushes are the shared system ones
+			using (Font fntItem = new Font(FontFamily.GenericSansSerif ,8.25f,FontStyle.Regular))
 			// Check if the item is a program launcher
 			if (lstRootDirectories.Items[e.Index].ToString().StartsWith("(pl)")) 
 				// Set the program text to a specific color
 				e.Graphics.DrawString(lstRootDirectories.Items[e.Index].ToString(),
-					new Font(FontFamily.GenericSansSerif ,8.25f,FontStyle.Regular), new SolidBrush(Color.LightSeaGreen), e.Bounds);
+					fntItem, Brushes.LightSeaGreen, e.Bounds);
 			else
 				// Else we are still a directory, set the directory text to the regular color
 				e.Graphics.DrawString(lstRootDirectories.Items[e.Index].ToString(),
-					new Font(FontFamily.GenericSansSerif ,8.25f,FontStyle.Regular), new SolidBrush(Color.Black), e.Bounds);
+					fntItem, Brushes.Black, e.Bounds);
 		}
 
 		// Method to pop up the color chooser dialog box when the user clicks the Choose color button
