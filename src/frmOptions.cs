@@ -23,7 +23,7 @@ namespace Pro_FastFind
 		private System.Windows.Forms.TextBox txtLeft;
 		private System.Windows.Forms.ComboBox cboNumColumns;
 		private System.Windows.Forms.TextBox txtHeight;
-		private System.Windows.Forms.ComboBox txtFontSize;
+		private System.Windows.Forms.ComboBox cboFontSize;
 		private System.Windows.Forms.Label lblDescription;
 		private System.Windows.Forms.Label lblBoxes;
 		private System.Windows.Forms.Label label1;
@@ -133,7 +133,7 @@ namespace Pro_FastFind
 			txtTop.Text = intTop.ToString();
 			cboNumColumns.Text = intNumColumns.ToString();
 			txtHeight.Text = intHeight.ToString();
-			txtFontSize.Text = intFontSize.ToString();
+			cboFontSize.Text = intFontSize.ToString();
 			// Colours are kept as signed ARGB integers, so FromArgb here and ToArgb on Apply carry
 			// the same value both ways.
 			lblDirColor.BackColor = Color.FromArgb(intDirColor);
@@ -159,7 +159,7 @@ namespace Pro_FastFind
 			// Top, Left, Height and font size must be whole numbers. This runs before anything is
 			// changed, so the form stays open and the user can correct the value and apply again.
 			int intNumber;
-			if (!Int32.TryParse(txtTop.Text, out intNumber) || !Int32.TryParse(txtLeft.Text, out intNumber) || !Int32.TryParse(txtHeight.Text, out intNumber) || !Int32.TryParse(txtFontSize.Text, out intNumber))
+			if (!Int32.TryParse(txtTop.Text, out intNumber) || !Int32.TryParse(txtLeft.Text, out intNumber) || !Int32.TryParse(txtHeight.Text, out intNumber) || !Int32.TryParse(cboFontSize.Text, out intNumber))
 			{
 				MessageBox.Show("Top, Left, Height and Font size must be whole numbers.", this.Text);
 				return;
@@ -221,7 +221,7 @@ namespace Pro_FastFind
 			xFSConfig.SelectSingleNode("/pffc/config/setting[@type='appHeight']/text()").Value = (Convert.ToInt32(txtHeight.Text)<25?"25":txtHeight.Text);
 			// The font size box accepts typed values as well as its list items, so a negative size
 			// is stored as 0.
-			xFSConfig.SelectSingleNode("/pffc/config/setting[@type='fontSize']/text()").Value = (Convert.ToInt32(txtFontSize.Text)<0?"0":txtFontSize.Text);
+			xFSConfig.SelectSingleNode("/pffc/config/setting[@type='fontSize']/text()").Value = (Convert.ToInt32(cboFontSize.Text)<0?"0":cboFontSize.Text);
 			xFSConfig.SelectSingleNode("/pffc/config/setting[@type='dirColor']/text()").Value = lblDirColor.BackColor.ToArgb().ToString();
 			xFSConfig.SelectSingleNode("/pffc/config/setting[@type='plColor']/text()").Value = lblPLColor.BackColor.ToArgb().ToString();
 			xFSConfig.SelectSingleNode("/pffc/config/setting[@type='backColor']/text()").Value = lblBackColor.BackColor.ToArgb().ToString();
@@ -406,7 +406,7 @@ namespace Pro_FastFind
 			this.txtLeft = new System.Windows.Forms.TextBox();
 			this.cboNumColumns = new System.Windows.Forms.ComboBox();
 			this.txtHeight = new System.Windows.Forms.TextBox();
-			this.txtFontSize = new System.Windows.Forms.ComboBox();
+			this.cboFontSize = new System.Windows.Forms.ComboBox();
 			this.lblDescription = new System.Windows.Forms.Label();
 			this.lblBoxes = new System.Windows.Forms.Label();
 			this.label1 = new System.Windows.Forms.Label();
@@ -535,19 +535,19 @@ namespace Pro_FastFind
 			this.txtHeight.Size = new System.Drawing.Size(75, 20);
 			this.txtHeight.TabIndex = 8;
 			// 
-			// txtFontSize
+			// cboFontSize
 			// 
-			this.txtFontSize.FormattingEnabled = true;
-			this.txtFontSize.Items.AddRange(new object[] {
+			this.cboFontSize.FormattingEnabled = true;
+			this.cboFontSize.Items.AddRange(new object[] {
             "4",
             "5",
             "6",
             "7",
             "8"});
-			this.txtFontSize.Location = new System.Drawing.Point(113, 329);
-			this.txtFontSize.Name = "txtFontSize";
-			this.txtFontSize.Size = new System.Drawing.Size(75, 21);
-			this.txtFontSize.TabIndex = 9;
+			this.cboFontSize.Location = new System.Drawing.Point(113, 329);
+			this.cboFontSize.Name = "cboFontSize";
+			this.cboFontSize.Size = new System.Drawing.Size(75, 21);
+			this.cboFontSize.TabIndex = 9;
 			// 
 			// lblDescription
 			// 
@@ -897,7 +897,7 @@ namespace Pro_FastFind
 			this.Controls.Add(this.label1);
 			this.Controls.Add(this.lblBoxes);
 			this.Controls.Add(this.lblDescription);
-			this.Controls.Add(this.txtFontSize);
+			this.Controls.Add(this.cboFontSize);
 			this.Controls.Add(this.txtHeight);
 			this.Controls.Add(this.cboNumColumns);
 			this.Controls.Add(this.txtLeft);

@@ -131,7 +131,7 @@ namespace Pro_FastFind.Tests
 			Assert.Equal("40", Find<TextBox>("txtLeft").Text);
 			Assert.Equal("4", Find<ComboBox>("cboNumColumns").Text);
 			Assert.Equal("500", Find<TextBox>("txtHeight").Text);
-			Assert.Equal("7", Find<ComboBox>("txtFontSize").Text);
+			Assert.Equal("7", Find<ComboBox>("cboFontSize").Text);
 			Assert.Equal(-65536, Find<Label>("lblDirColor").BackColor.ToArgb());
 			Assert.Equal(-16744448, Find<Label>("lblPLColor").BackColor.ToArgb());
 			Assert.Equal(-256, Find<Label>("lblBackColor").BackColor.ToArgb());
@@ -291,7 +291,7 @@ namespace Pro_FastFind.Tests
 			Find<TextBox>("txtLeft").Text = "-1";
 			Find<ComboBox>("cboNumColumns").Text = "6";
 			Find<TextBox>("txtHeight").Text = "10";
-			Find<ComboBox>("txtFontSize").Text = "-3";
+			Find<ComboBox>("cboFontSize").Text = "-3";
 
 			Click("cmdApply");
 
@@ -317,7 +317,7 @@ namespace Pro_FastFind.Tests
 			// Position, size and font edits beside the one under test
 			Find<TextBox>("txtLeft").Text = "70";
 			Find<TextBox>("txtHeight").Text = "300";
-			Find<ComboBox>("txtFontSize").Text = "5";
+			Find<ComboBox>("cboFontSize").Text = "5";
 			if (strEdit == "recursion")
 				Find<ComboBox>("cboRecursion").Text = "2";
 			if (strEdit == "spacers")
